@@ -377,9 +377,8 @@ namespace dmx_test1 {
             byte n;
             string tempstring; 
             tempstring = who.ToString();
-            // The port name is read from MenuItem.ToString() text after a fixed-length prefix.
-            // Changing how the item text is built would shift this offset.
-            comportname = tempstring.Substring(53);
+            // The port name is the clicked item's own text.
+            comportname = ((MenuItem)who).Text;
             // Setting this to 0 makes the running send_dmx loop exit at its next check. send_dmx
             // sets it back to 1 when OpenCommPort starts a new thread.
             dmx_out_enable = 0;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -115,6 +116,24 @@ namespace DmxGenerator.Tests {
                 timer.Dispose();
             }
             return seen;
+        }
+
+        /// <summary>The DMX monitor's log (stubs/usb-rs485/run.sh) ends here now.</summary>
+        public static long MonitorMark() {
+            return new FileInfo(Environment.GetEnvironmentVariable("DMX_MONITOR_LOG")).Length;
+        }
+
+        /// <summary>Waits up to 3 s for the monitor to print this frame line after the mark.</summary>
+        public static bool MonitorSaw(long mark, string frame) {
+            DateTime end = DateTime.Now.AddSeconds(3);
+            do {
+                Pump(50);
+                using (FileStream log = new FileStream(Environment.GetEnvironmentVariable("DMX_MONITOR_LOG"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite)) {
+                    log.Seek(mark, SeekOrigin.Begin);
+                    if (new StreamReader(log).ReadToEnd().Split('\n').Contains(frame)) return true;
+                }
+            } while (DateTime.Now < end);
+            return false;
         }
 
         /// <summary>Ends the form through its own closing path, so that its output and mixer threads stop.</summary>
