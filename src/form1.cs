@@ -1632,7 +1632,7 @@ namespace dmx_test1 {
                      for (m = 0; m < 513; m++) channel[n, m] = 0;
                  }
                  for (m = 0; m < 513; m++) dmx_stream[m] = 0;
-                 ActiveForm.Text = "DMX Generator - [untitled]";
+                 this.Text = "DMX Generator - [untitled]";
                  for (m = 0; m < 513; m++) nofade_channel[m] = 0;
                  MyMenu.MenuItems[2].MenuItems[1].PerformClick(); // set in record mode
                  check4datainchannels(); 
@@ -1669,7 +1669,7 @@ namespace dmx_test1 {
                  for (m = 0; m < 513; m++) fileWriter.Write(nofade_channel[m]);
  
                  fileWriter.Close();
-                 ActiveForm.Text = "DMX Generator - " + SFD1.FileName.ToString();
+                 this.Text = "DMX Generator - " + SFD1.FileName.ToString();
                  Application.UserAppDataRegistry.SetValue("last_show", SFD1.FileName);
                  data_changed_flag = 0;
              }
@@ -1704,7 +1704,7 @@ namespace dmx_test1 {
                      }
                      for (m = 0; m < 513; m++) nofade_channel[m] = fileReader.ReadByte();
                      fileReader.Close();
-                     ActiveForm.Text = "DMX Generator - " + initDialog.FileName.ToString();
+                     this.Text = "DMX Generator - " + initDialog.FileName.ToString();
                      Application.UserAppDataRegistry.SetValue("last_show", initDialog.FileName);
 
                      set_channel_check();
