@@ -126,15 +126,13 @@ namespace DmxGenerator.Tests {
             Ui.Answer(() => Ui.Menu(form, "File", "Save as"), Path.Combine(folder, "exit.shw"));
             Ui.Menu(form, "Mode", "Playback");
             Ui.Fader(form, 1, 100);
-            Ui.Pump(100);
-            Assert.Equal(200, Ui.Field<byte[]>(form, "dmx_stream")[3]);
+            Assert.Equal(200, Ui.Settle(() => Ui.Field<byte[]>(form, "dmx_stream")[3], 200));
             Assert.Equal(new[] { "confirm exit" }, Ui.Answer(form.Close, "No"));
             Assert.False(form.IsDisposed);
             Assert.Equal(new[] { "confirm exit" }, Ui.Answer(() => Ui.Menu(form, "File", "Exit"), "Yes"));
-            Ui.Pump(200);
             Assert.True(form.IsDisposed);
-            Assert.Equal(0, Ui.Field<byte>(form, "dmx_being_sent"));
-            Assert.Equal(0, Ui.Field<byte[]>(form, "dmx_stream")[3]);
+            Assert.Equal(0, Ui.Settle(() => Ui.Field<byte>(form, "dmx_being_sent"), 0));
+            Assert.Equal(0, Ui.Settle(() => Ui.Field<byte[]>(form, "dmx_stream")[3], 0));
         }
     }
 }

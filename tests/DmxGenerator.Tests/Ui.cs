@@ -125,15 +125,18 @@ namespace DmxGenerator.Tests {
 
         /// <summary>Waits up to 3 s for the monitor to print this frame line after the mark.</summary>
         public static bool MonitorSaw(long mark, string frame) {
-            DateTime end = DateTime.Now.AddSeconds(3);
-            do {
-                Pump(50);
+            return Settle(delegate {
                 using (FileStream log = new FileStream(Environment.GetEnvironmentVariable("DMX_MONITOR_LOG"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite)) {
                     log.Seek(mark, SeekOrigin.Begin);
-                    if (new StreamReader(log).ReadToEnd().Split('\n').Contains(frame)) return true;
+                    return new StreamReader(log).ReadToEnd().Split('\n').Contains(frame);
                 }
-            } while (DateTime.Now < end);
-            return false;
+            }, true);
+        }
+
+        /// <summary>What read gives once it gives expected, or after 3 s: for the output and mixer threads.</summary>
+        public static T Settle<T>(Func<T> read, T expected) {
+            for (int wait = 0; wait < 60 && !read().Equals(expected); wait++) Pump(50);
+            return read();
         }
 
         /// <summary>Ends the form through its own closing path, so that its output and mixer threads stop.</summary>
