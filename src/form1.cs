@@ -1724,7 +1724,15 @@ namespace dmx_test1 {
 
     //   help
          private void manual_load(object who, EventArgs e) {
-             Process.Start("http://www.manual-host.example/htm/dmx_generator_manual.htm");
+             string manual = "http://www.manual-host.example/htm/dmx_generator_manual.htm";
+             try {
+                 Process.Start(manual);
+             }
+             catch (System.ComponentModel.Win32Exception) {
+                 // Mono's shell execute of an address fails on Linux before it tries xdg-open: hand
+                 // the address to xdg-open directly.
+                 Process.Start("xdg-open", manual);
+             }
          }
 
          private void AboutBox(object who, EventArgs e) {
