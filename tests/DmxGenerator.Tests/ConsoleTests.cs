@@ -18,15 +18,6 @@ namespace DmxGenerator.Tests {
         byte Mixed(int slot, byte expected) { return Ui.Settle(() => Level(slot), expected); }
         string Box(string name) { return Ui.Get<TextBox>(form, name).Text; }
 
-        /// <summary>Record mode: sets the window's faders, then stores them as scene "fader" of "page".</summary>
-        void Store(int page, int fader, params int[] levels) {
-            Ui.Click(form, "buttonpage" + page);
-            Ui.Click(form, "button_zerofaders");
-            for (int n = 0; n < levels.Length; n++) Ui.Fader(form, n + 1, levels[n]);
-            Ui.Click(form, "buttonrecord");
-            Ui.Flash(form, fader, true);
-        }
-
         [Fact]
         public void J7_a_record_fader_sets_its_slot_and_readout() {
             Ui.Click(form, "buttonrightfine");
@@ -97,7 +88,7 @@ namespace DmxGenerator.Tests {
             Assert.Equal("2", Box("textbox_dmx1"));
             Ui.Click(form, "button_leftfine");
 
-            Store(2, 3, 0, 70);
+            Ui.Store(form, 2, 3, 0, 70);
             Assert.Equal(1, Ui.Field<byte>(form, "data_changed_flag"));
             Assert.Equal(Color.PaleGoldenrod, Ui.Get<TextBox>(form, "textbox_dmx3").BackColor);
             Assert.Equal(Color.White, Ui.Get<TextBox>(form, "textbox_dmx2").BackColor);
@@ -112,9 +103,9 @@ namespace DmxGenerator.Tests {
         [Fact]
         public void J15_playback_mixes_the_page_scenes_by_the_fader_percentages() {
             Ui.Get<CheckBox>(form, "checkBox3").Checked = true;
-            Store(1, 1, 200, 100, 180);
-            Store(1, 2, 0, 150);
-            Store(2, 1, 30);
+            Ui.Store(form, 1, 1, 200, 100, 180);
+            Ui.Store(form, 1, 2, 0, 150);
+            Ui.Store(form, 2, 1, 30);
             Ui.Click(form, "buttonpage1");
             Ui.Menu(form, "Mode", "Playback");
             Ui.Fader(form, 1, 49);

@@ -18,10 +18,8 @@ namespace DmxGenerator.Tests {
 
         /// <summary>Record mode: slot 3 at 200 and slot 4 marked no-fade, stored as scene 1 of page 1.</summary>
         static void StoreScene(Form form) {
-            Ui.Fader(form, 3, 200);
             Ui.Get<CheckBox>(form, "checkBox4").Checked = true;
-            Ui.Click(form, "buttonrecord");
-            Ui.Flash(form, 1, true);
+            Ui.Store(form, 1, 1, 0, 0, 200);
         }
 
         static string Write(string path, int header, int slots) {
@@ -89,16 +87,14 @@ namespace DmxGenerator.Tests {
             try {
                 StoreScene(form);
                 Ui.Answer(() => Ui.Menu(form, "File", "Save as"), Path.Combine(folder, "old.shw"));
-                Ui.Fader(form, 5, 60);
-                Ui.Click(form, "buttonrecord");
-                Ui.Flash(form, 2, true);
+                Ui.Store(form, 1, 2, 0, 0, 0, 0, 60);
                 Assert.Equal(new[] { "Save changes?", "New Show setup" }, Ui.Answer(() => Ui.Menu(form, "File", "New"), "No", "Yes"));
                 Assert.Equal("DMX Generator - [untitled]", form.Text);
                 Assert.DoesNotContain(Scenes(form).Cast<byte>(), level => level != 0);
                 Assert.DoesNotContain(Ui.Field<byte[]>(form, "dmx_stream"), level => level != 0);
                 Assert.DoesNotContain(NoFade(form), flag => flag != 0);
                 Assert.True(Ui.Item(form, "Mode", "Record").Checked);
-                Assert.Equal("0", Ui.Get<TextBox>(form, "textbox_position3").Text);
+                Assert.Equal("0", Ui.Get<TextBox>(form, "textbox_position5").Text);
             }
             finally { Ui.Close(form); }
         }

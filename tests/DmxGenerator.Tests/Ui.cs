@@ -76,6 +76,15 @@ namespace DmxGenerator.Tests {
             Raise(form, "button_flash" + button + (down ? "_MouseDown" : "_MouseUp"), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
         }
 
+        /// <summary>Record mode: zeroes the faders, sets the first ones to levels, then stores them as scene "scene" of "page".</summary>
+        public static void Store(Form form, int page, int scene, params int[] levels) {
+            Click(form, "buttonpage" + page);
+            Click(form, "button_zerofaders");
+            for (int n = 0; n < levels.Length; n++) Fader(form, n + 1, levels[n]);
+            Click(form, "buttonrecord");
+            Flash(form, scene, true);
+        }
+
         public static T Field<T>(object owner, string name) {
             return (T)owner.GetType().GetField(name, Private).GetValue(owner);
         }
