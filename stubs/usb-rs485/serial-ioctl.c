@@ -21,7 +21,7 @@ int ioctl(int fd, unsigned long request, ...) {
     va_end(args);
     if (!real_ioctl) real_ioctl = (int (*)(int, unsigned long, void *))dlsym(RTLD_NEXT, "ioctl");
     int result = real_ioctl(fd, request, arg);
-    if (result == 0 || (errno != ENOTTY && errno != EINVAL)) return result;
+    if (result != -1 || (errno != ENOTTY && errno != EINVAL)) return result;
     switch (request) {
     case TIOCGSERIAL: *(struct serial_struct *)arg = line; return 0;
     case TIOCSSERIAL: line = *(struct serial_struct *)arg; return 0;
