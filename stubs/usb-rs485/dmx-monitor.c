@@ -3,9 +3,12 @@
  * program lists and opens it, keeps the slave open itself so the link outlives the program's
  * close and reopen, and reads everything without pause. The bytes are split into bursts by an
  * idle gap of 0.5 ms: a one-byte zero burst is a break, and the burst after a break is a frame
- * (start code, then the slot levels). One line is printed for each frame that differs from the
- * last, e.g. "12 slots: 1=10 2=5" (non-zero slots only); a start code other than 0 is named
- * first, and a burst with no break before it prints "no break: N bytes".
+ * (start code, then the slot levels); a burst with no break right before it is no frame. The
+ * pseudo-terminal hands bytes on late and in lumps, so a read can join a frame to the next break
+ * or split it; the burst after such a read has no break before it. So a frame's line, e.g.
+ * "12 slots: 1=10 2=5" (non-zero slots only; a start code other than 0 is named first), is
+ * printed only when the frame right before it decoded to the same line and it differs from the
+ * last line printed: a changed level shows within two frames, a joined or split read never.
  *   dmx-monitor [PORT]      (the first line printed tells that PORT is ready) */
 #define _GNU_SOURCE
 #include <fcntl.h>
@@ -44,7 +47,7 @@ int main(int argc, char **argv) {
 
     unsigned char burst[4096];
     int length = 0, after_break = 0;
-    char line[8192], last[8192] = "";
+    char line[8192], previous[8192] = "", last[8192] = "";
     for (;;) {
         struct pollfd input = { master, POLLIN, 0 };
         struct timespec gap = { 0, 500000 };
@@ -56,16 +59,16 @@ int main(int argc, char **argv) {
         }
         if (length == 1 && burst[0] == 0) {
             after_break = 1;
+        } else if (length > 0 && !after_break) {
+            previous[0] = 0;
         } else if (length > 0) {
             int used = 0;
-            if (!after_break) used = sprintf(line, "no break: %d bytes", length);
-            else {
-                if (burst[0] != 0) used = sprintf(line, "start code %d, ", burst[0]);
-                used += sprintf(line + used, "%d slots:", length - 1);
-                for (int slot = 1; slot < length; slot++)
-                    if (burst[slot]) used += sprintf(line + used, " %d=%d", slot, burst[slot]);
-            }
-            if (strcmp(line, last)) { puts(line); strcpy(last, line); }
+            if (burst[0] != 0) used = sprintf(line, "start code %d, ", burst[0]);
+            used += sprintf(line + used, "%d slots:", length - 1);
+            for (int slot = 1; slot < length; slot++)
+                if (burst[slot]) used += sprintf(line + used, " %d=%d", slot, burst[slot]);
+            if (!strcmp(line, previous) && strcmp(line, last)) { puts(line); strcpy(last, line); }
+            strcpy(previous, line);
             after_break = 0;
         }
         length = 0;
