@@ -375,8 +375,6 @@ namespace dmx_test1 {
 
         protected void MMCommClick(object who, EventArgs e) {
             byte n;
-            string tempstring; 
-            tempstring = who.ToString();
             // The port name is the clicked item's own text.
             comportname = ((MenuItem)who).Text;
             // Setting this to 0 makes the running send_dmx loop exit at its next check. send_dmx
