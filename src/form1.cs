@@ -645,9 +645,9 @@ namespace dmx_test1 {
                 // also makes the single byte sent as the break a zero byte.
                 dmx_stream[0] = 0;
                 // At this lower rate a zero byte (start bit plus 8 zero bits = 9 low bit-times)
-                // holds the line low for about 9 / 178500 ≈ 50 µs, against 36 µs at 250000. The
-                // longer low period is what is sent as the break.
-                USBRS485.BaudRate = 178500;
+                // holds the line low for 9 / 90000 = 100 µs, against 36 µs at 250000, above the
+                // 88 µs a receiver needs to see a break. The longer low period is sent as the break.
+                USBRS485.BaudRate = 90000;
                 USBRS485.Write(dmx_stream, 0, 1);  //send break
                 while (USBRS485.BytesToWrite != 0); // wait for break to be sent
                 // Idle gap after the break, before switching back to the data rate.
