@@ -104,6 +104,7 @@ namespace DmxGenerator.Tests {
             string path = Write(Path.Combine(folder, "last.shw"), 638124, 32);
             var form = Ui.Start(lastShow: path);
             try {
+                File.OpenWrite(path).Close();   // the show read at start is not held open, so it can be saved over
                 Assert.Equal("DMX Generator - " + path, form.Text);
                 Assert.Equal(90, Scenes(form)[2, 7]);
                 Assert.Equal(1, NoFade(form)[7]);
