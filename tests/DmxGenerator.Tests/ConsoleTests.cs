@@ -108,6 +108,9 @@ namespace DmxGenerator.Tests {
             Ui.Store(form, 2, 1, 30);
             Ui.Click(form, "buttonpage1");
             Ui.Menu(form, "Mode", "Playback");
+            int running = Ui.Running();
+            Ui.Menu(form, "Mode", "Playback");
+            Assert.Equal(running, Ui.Running());   // still one mixer thread
             Ui.Fader(form, 1, 49);
             Assert.Equal(98, Mixed(1, 98));     // 200 at 49 %
             Assert.Equal(0, Level(3));          // no-fade slot below 50 %

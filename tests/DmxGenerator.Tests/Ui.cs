@@ -148,6 +148,19 @@ namespace DmxGenerator.Tests {
             return read();
         }
 
+        /// <summary>How many of this process's threads are running or ready to run, the least of 10 looks: the test's own, and the spinning mixer and output threads.</summary>
+        public static int Running() {
+            int least = int.MaxValue;
+            for (int look = 0; look < 10; look++) {
+                least = Math.Min(least, Directory.GetDirectories("/proc/self/task").Count(delegate (string task) {
+                    try { return File.ReadAllText(task + "/stat").Split(')').Last().Trim()[0] == 'R'; }
+                    catch (IOException) { return false; }
+                }));
+                Pump(20);
+            }
+            return least;
+        }
+
         /// <summary>Ends the form through its own closing path, so that its output and mixer threads stop.</summary>
         public static void Close(form1 form) {
             if (form.IsDisposed) return;
