@@ -10,6 +10,11 @@ using System.Diagnostics;
 namespace dmx_test1 {
     public partial class form1 : Form {
         int unique_show_save_id = 638124;
+        /// <summary>
+        /// Bytes in a show file: header and slot count, then 60 scene rows and the no-fade row of
+        /// 513 bytes each (see saveit).
+        /// </summary>
+        const int show_file_length = 8 + 61 * 513;
         static SerialPort USBRS485;
         MainMenu MyMenu = new MainMenu();
         byte data_changed_flag = 0;
@@ -66,9 +71,13 @@ namespace dmx_test1 {
         byte page = 0, background_onoff = 0;
         /// <summary>
         /// Index saved when record or restore starts. It is put back when a Store/Load finishes or
-        /// the mode is cancelled.
+        /// the mode is cancelled, or when the other mode replaces it.
         /// </summary>
         int stored_index;
+        /// <summary>
+        /// The playback mixer thread (evaluate_page).
+        /// </summary>
+        Thread thread_object2;
 
     // menu 
         public form1() { 
@@ -196,7 +205,7 @@ namespace dmx_test1 {
                     BinaryReader binaryReader = new BinaryReader(fileStream);
                     this.Text = "DMX Generator - " + file_name;
                     // open files
-                    if (binaryReader.ReadInt32() == unique_show_save_id) {  // if file header matches
+                    if (fileStream.Length >= show_file_length && binaryReader.ReadInt32() == unique_show_save_id) {  // if file is long enough and header matches
                         stream_length = binaryReader.ReadInt32();
                         // Only the upper bound is clamped.
                         if (stream_length > 512) {
@@ -216,13 +225,14 @@ namespace dmx_test1 {
                         menu4item1.PerformClick();
                     }
                     else this.Text = "DMX Generator - [untitled]";
+                    binaryReader.Close();
             } catch { 
                 try {
                         FileStream fileStream = new FileStream(Application.UserAppDataRegistry.GetValue("last_show").ToString(), FileMode.Open, FileAccess.Read);
                         BinaryReader binaryReader = new BinaryReader(fileStream);
                         this.Text = "DMX Generator - " + Application.UserAppDataRegistry.GetValue("last_show").ToString();
                         // open files
-                        if (binaryReader.ReadInt32() == unique_show_save_id) {  // if file header matches
+                        if (fileStream.Length >= show_file_length && binaryReader.ReadInt32() == unique_show_save_id) {  // if file is long enough and header matches
                             stream_length = binaryReader.ReadInt32();
                             if (stream_length > 512) {
                                 stream_length = 512;
@@ -240,6 +250,7 @@ namespace dmx_test1 {
                             menu4item1.PerformClick();
                         }
                         else this.Text = "DMX Generator - [untitled]";
+                        binaryReader.Close();
                 } catch {
                         this.Text = "DMX Generator - [untitled]";
                 }
@@ -436,12 +447,17 @@ namespace dmx_test1 {
                 buttonrightfine.Visible = false;
                 button_leftcoarse.Visible = false;
                 button_leftfine.Visible = false;
-                // A new mixer thread is started on each switch into playback. The previous one
-                // ends when mode leaves 1.
-                Thread thread_object2 = new Thread(evaluate_page); // define the worker thread
-                thread_object2.Start(); // start dmx thread
+                // One mixer thread runs while mode == 1: choosing playback while in playback keeps
+                // it. It ends when mode leaves 1.
+                if (thread_object2 == null || !thread_object2.IsAlive) {
+                    thread_object2 = new Thread(evaluate_page); // define the worker thread
+                    thread_object2.Start(); // start dmx thread
+                }
             } else { // if mode == record
                 mode = 2;
+                // The mixer thread zeroes the stream as it ends: wait for that before the faders
+                // are drawn from it.
+                if (thread_object2 != null) thread_object2.Join();
                 foreach (Control c in this.Controls) {
                     if (c is TrackBar) {
                         (c as TrackBar).Maximum = 255;
@@ -1168,8 +1184,9 @@ namespace dmx_test1 {
         /// cleared first, because the two share the buttons.
         /// </summary>
         private void buttonrecord_Click(object sender, EventArgs e) {
-            if (button_restore.BackColor == Color.LightSalmon) {
+            if (button_restore.BackColor == Color.LightGreen) {
                 button_restore.BackColor = Color.White;
+                index = stored_index;
             }    
             // The button's colour is the only record of whether store mode is active.
             if (buttonrecord.BackColor == Color.LightSalmon) {  // if record is in play
@@ -1579,6 +1596,7 @@ namespace dmx_test1 {
          private void button_restore_Click(object sender, EventArgs e) {
              if (buttonrecord.BackColor == Color.LightSalmon) {  // if record is active
                  buttonrecord.BackColor = Color.White;
+                 index = stored_index;
              }
              if (button_restore.BackColor == Color.LightGreen) {
                  index = stored_index;
@@ -1688,11 +1706,10 @@ namespace dmx_test1 {
              initDialog.FilterIndex = 1;
              initDialog.RestoreDirectory = true;
              if (initDialog.ShowDialog() == DialogResult.OK) {
-                 // A file shorter than the layout makes ReadByte throw.
                  FileStream fileStream = new FileStream(initDialog.FileName, FileMode.Open, FileAccess.Read);
                  BinaryReader fileReader = new BinaryReader(fileStream);
                  // open files
-                 if (fileReader.ReadInt32() == unique_show_save_id) { // if file header matches
+                 if (fileStream.Length >= show_file_length && fileReader.ReadInt32() == unique_show_save_id) { // if file is long enough and header matches
                      stream_length = fileReader.ReadInt32();
                      if (stream_length > 512) {
                          stream_length = 512;
@@ -1714,7 +1731,7 @@ namespace dmx_test1 {
                      check4datainchannels(); 
                      Drawscreen();
                  }
-                 else MessageBox.Show("Error, not valid show file");
+                 else { fileReader.Close(); MessageBox.Show("Error, not valid show file"); }
              }
          }
 
