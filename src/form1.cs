@@ -77,7 +77,7 @@ namespace dmx_test1 {
         /// <summary>
         /// The playback mixer thread (evaluate_page).
         /// </summary>
-        Thread thread_object2;
+        Thread mixer_thread;
 
     // menu 
         public form1() { 
@@ -449,15 +449,15 @@ namespace dmx_test1 {
                 button_leftfine.Visible = false;
                 // One mixer thread runs while mode == 1: choosing playback while in playback keeps
                 // it. It ends when mode leaves 1.
-                if (thread_object2 == null || !thread_object2.IsAlive) {
-                    thread_object2 = new Thread(evaluate_page); // define the worker thread
-                    thread_object2.Start(); // start dmx thread
+                if (mixer_thread == null || !mixer_thread.IsAlive) {
+                    mixer_thread = new Thread(evaluate_page); // define the worker thread
+                    mixer_thread.Start(); // start mixer thread
                 }
             } else { // if mode == record
                 mode = 2;
                 // The mixer thread zeroes the stream as it ends: wait for that before the faders
                 // are drawn from it.
-                if (thread_object2 != null) thread_object2.Join();
+                if (mixer_thread != null) mixer_thread.Join();
                 foreach (Control c in this.Controls) {
                     if (c is TrackBar) {
                         (c as TrackBar).Maximum = 255;
@@ -510,8 +510,8 @@ namespace dmx_test1 {
                     Application.UserAppDataRegistry.SetValue("last_comport", "none");
                 }
                 if (USBRS485.IsOpen) {
-                    Thread thread_object1 = new Thread(send_dmx); // define the worker thread
-                    thread_object1.Start(); // start dmx thread
+                    Thread send_thread = new Thread(send_dmx); // define the worker thread
+                    send_thread.Start(); // start dmx thread
 
                 }       
         }
