@@ -434,8 +434,8 @@ namespace dmx_test1 {
                 index = 12;
                 Drawscreen();
                 clear_record();
-                button_flash1.Visible = button_flash1.Visible = button_flash2.Visible = button_flash3.Visible = button_flash4.Visible = button_flash5.Visible = button_flash6.Visible = false;
-                button_flash7.Visible = button_flash7.Visible = button_flash8.Visible = button_flash9.Visible = button_flash10.Visible = button_flash11.Visible = button_flash12.Visible = false;
+                button_flash1.Visible = button_flash2.Visible = button_flash3.Visible = button_flash4.Visible = button_flash5.Visible = button_flash6.Visible = false;
+                button_flash7.Visible = button_flash8.Visible = button_flash9.Visible = button_flash10.Visible = button_flash11.Visible = button_flash12.Visible = false;
                 MyMenu.MenuItems[2].MenuItems[0].Checked = true;  // set menu items
                 MyMenu.MenuItems[2].MenuItems[1].Checked = false;
                 checkBox1.Visible = checkBox2.Visible = checkBox3.Visible = checkBox4.Visible = checkBox5.Visible = checkBox6.Visible = false;
@@ -465,8 +465,8 @@ namespace dmx_test1 {
                 }
                 MyMenu.MenuItems[2].MenuItems[0].Checked = false;
                 MyMenu.MenuItems[2].MenuItems[1].Checked = true;
-                button_flash1.Visible = button_flash1.Visible = button_flash2.Visible = button_flash3.Visible = button_flash4.Visible = button_flash5.Visible = button_flash6.Visible = true;
-                button_flash1.Visible = button_flash7.Visible = button_flash8.Visible = button_flash9.Visible = button_flash10.Visible = button_flash11.Visible = button_flash12.Visible = true;
+                button_flash1.Visible = button_flash2.Visible = button_flash3.Visible = button_flash4.Visible = button_flash5.Visible = button_flash6.Visible = true;
+                button_flash7.Visible = button_flash8.Visible = button_flash9.Visible = button_flash10.Visible = button_flash11.Visible = button_flash12.Visible = true;
                 buttonrecord.Visible = button_restore.Visible = true;
                 checkBox1.Visible = checkBox2.Visible = checkBox3.Visible = checkBox4.Visible = checkBox5.Visible = checkBox6.Visible = true;
                 checkBox7.Visible = checkBox8.Visible = checkBox9.Visible = checkBox10.Visible = checkBox11.Visible = checkBox12.Visible = true;
