@@ -1685,7 +1685,7 @@ namespace dmx_test1 {
                  for (m = 0; m < 513; m++) fileWriter.Write(nofade_channel[m]);
  
                  fileWriter.Close();
-                 this.Text = "DMX Generator - " + SFD1.FileName.ToString();
+                 this.Text = "DMX Generator - " + SFD1.FileName;
                  Application.UserAppDataRegistry.SetValue("last_show", SFD1.FileName);
                  data_changed_flag = 0;
              }
@@ -1719,7 +1719,7 @@ namespace dmx_test1 {
                      }
                      for (m = 0; m < 513; m++) nofade_channel[m] = fileReader.ReadByte();
                      fileReader.Close();
-                     this.Text = "DMX Generator - " + initDialog.FileName.ToString();
+                     this.Text = "DMX Generator - " + initDialog.FileName;
                      Application.UserAppDataRegistry.SetValue("last_show", initDialog.FileName);
 
                      set_channel_check();
