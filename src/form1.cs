@@ -1616,19 +1616,19 @@ namespace dmx_test1 {
 
          /// <summary>
          /// Marks each of the 60 scene rows with 85 if any slot within stream_length is non-zero,
-         /// otherwise 0. Slot 0 is not checked. The loop variable hides the page field.
+         /// otherwise 0. Slot 0 is not checked.
          /// </summary>
          private void check4datainchannels() { 
             int n;
             byte checkflag;
-            for(byte page = 0; page < 60; page++) {
+            for(byte row = 0; row < 60; row++) {
                 checkflag = 0;
                 for (n = 1; n <= stream_length; n++) {
-                    if (channel[page, n] != 0) {
+                    if (channel[row, n] != 0) {
                         checkflag = 85;
                     }
                 }
-                data_in_channel[page] = checkflag;
+                data_in_channel[row] = checkflag;
             }
         }
 
